@@ -32,7 +32,6 @@ namespace Install2Gac
 			try
 			{
 
-				string fileName;
 				// Matching is exact, so only the listed lower and upper case switches are accepted
 				// and anything else prints usage.
 				switch(key)
@@ -43,8 +42,7 @@ namespace Install2Gac
 						// A rooted library path makes Path.Combine return it unchanged, while a
 						// relative one is resolved against the current directory, not the
 						// executable's folder.
-						fileName = Path.Combine(Directory.GetCurrentDirectory(), library);
-						gac.GacInstall(fileName);
+						gac.GacInstall(Path.Combine(Directory.GetCurrentDirectory(), library));
 						break;
 					case "/u":
 					case "/U":
